@@ -105,8 +105,6 @@ namespace 网络状态mPing
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.Message);
-                    // A failed send skips the sleep, so the next attempt is immediate.
-                    continue;
                 }
 
                 // Pings overlap: a new one starts every 2 s while each may wait up to 5 s, so
@@ -202,11 +200,12 @@ namespace 网络状态mPing
         {
             try
             {
-                // The resource stream is disposed as soon as Play returns; any failure is
-                // swallowed so a sound problem never stops the ping display.
+                // The sound is loaded before the resource stream is disposed, since Play may read
+                // it later; any failure is swallowed so a sound problem never stops the ping display.
                 using (Stream stream = 网络状态mPing.Properties.Resources.Sucess_wav)
                 {
                     SoundPlayer player = new SoundPlayer(stream);
+                    player.Load();
                     player.Play();
                 }
             }

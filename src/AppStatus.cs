@@ -1,0 +1,8 @@
+namespace 网络状态mPing
+{
+    public enum AppStatus
+    {
+        Unstart,
+        Pinging
+    }
+}
