@@ -115,6 +115,9 @@ namespace 网络状态mPing
 
         private void PingCompleted(object sender, PingCompletedEventArgs e)
         {
+            // Each ping is used once, so it is disposed as soon as it completes.
+            ((Ping)sender).Dispose();
+
             MethodInvoker pingMethodInvoker = null;
             string resultString = null;
             if (e.Cancelled)
@@ -173,8 +176,13 @@ namespace 网络状态mPing
                         lbData.EndUpdate();
                     });
 
-            // Invoke blocks this completion until the list box has been updated on the UI thread.
-            this.Invoke(pingMethodInvoker);
+            // Invoke blocks this completion until the list box has been updated on the UI thread;
+            // a reply that comes after the window is closed has no list box left and is dropped.
+            try
+            {
+                this.Invoke(pingMethodInvoker);
+            }
+            catch (InvalidOperationException) { }
         }
 
         private void StopThreadPing()

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -132,6 +133,15 @@ public class frmMainTests
             int lines = list.Items.Count;
             Pump(3000, () => false);
             Assert.Equal(lines, list.Items.Count);
+
+            // A reply that comes after the window is closed is dropped, not thrown on its pool thread.
+            Ping ping = new Ping();
+            PingCompletedEventArgs reply = null;
+            ping.PingCompleted += (s, e) => reply = e;
+            ping.SendAsync("127.0.0.1", 5000, null);
+            Assert.True(Pump(5000, () => reply != null));
+            form.Close();
+            typeof(frmMain).GetMethod("PingCompleted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { ping, reply });
         }
     }
 
