@@ -118,7 +118,6 @@ namespace 网络状态mPing
             // Each ping is used once, so it is disposed as soon as it completes.
             ((Ping)sender).Dispose();
 
-            MethodInvoker pingMethodInvoker = null;
             string resultString = null;
             if (e.Cancelled)
             {
@@ -167,14 +166,13 @@ namespace 网络状态mPing
             if (String.IsNullOrEmpty(resultString))
                 return;
 
-            if (pingMethodInvoker == null)
-                pingMethodInvoker = new MethodInvoker(() =>
-                    {
-                        lbData.BeginUpdate();
-                        lbData.Items.Add(resultString);
-                        lbData.SelectedIndex = lbData.Items.Count - 1;
-                        lbData.EndUpdate();
-                    });
+            MethodInvoker pingMethodInvoker = new MethodInvoker(() =>
+                {
+                    lbData.BeginUpdate();
+                    lbData.Items.Add(resultString);
+                    lbData.SelectedIndex = lbData.Items.Count - 1;
+                    lbData.EndUpdate();
+                });
 
             // Invoke blocks this completion until the list box has been updated on the UI thread;
             // a reply that comes after the window is closed has no list box left and is dropped.
